@@ -50,8 +50,8 @@ namespace ExRemotePS
             }
             catch (Exception)
             {
-                this.mPSh.Runspace.Dispose();
-                this.mPSh.Dispose();
+                this.mPSh?.Runspace.Dispose();
+                this.mPSh?.Dispose();
                 return false;
             }
 
