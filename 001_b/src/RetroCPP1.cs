@@ -143,6 +143,7 @@ internal partial class ExchPowerShell
         this.m_r = null;
         this.m_ri = null;
         this.InitilizeExchangeSnapIn();
+        b.ModuleUninitializer._ModuleUninitializer.AddHandler(delegate { this.Dispose(); });
     }
 
     /// <summary>
@@ -186,6 +187,7 @@ internal partial class ExchBackupApi
         this.m_hModule = null;
         this.m_Init = false;
         this.Init();
+        b.ModuleUninitializer._ModuleUninitializer.AddHandler(delegate { this.Dispose(); });
     }
 
     public void Dispose()
