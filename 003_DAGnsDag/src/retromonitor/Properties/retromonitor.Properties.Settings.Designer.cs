@@ -12,5 +12,14 @@ namespace retromonitor.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string EngineProgram {
+            get {
+                return ((string)(this["EngineProgram"]));
+            }
+        }
     }
 }
