@@ -137,14 +137,14 @@ namespace DAGns_Dag {
 		static System.Text.UnicodeEncoding uniEncoder = null;
 
 		/// <summary>
-		/// The encoder is shared with WriteString; whichever runs first picks its byte order, so
-		/// reads and writes agree only if that encoder matches the data.
+		/// The encoder is shared with WriteString: big-endian UTF-16, matching the big-endian
+		/// integers.
 		/// </summary>
 		public string ReadString (int length)
 		{
 		  if (uniEncoder == null)
 		    {
-		      uniEncoder = new System.Text.UnicodeEncoding ();
+		      uniEncoder = new System.Text.UnicodeEncoding (true, false);
 		    }
 		  int mark = m_mark;
 		  Advance (length);

@@ -1,15 +1,4 @@
 using DAGns_Dag;
-using DAGns_Dag.DAGns_Dagerrorhandling;
-using DAGns_Dag.DAGns_Dagmapper;
-using DAGns_Dag.DAGns_Dagmapperc;
-using DAGns_Dag.DAGns_Dagrpcutil;
-using DAGns_Dag.DAGns_Dagrdagdeformatter;
-using DAGns_Dag.DAGns_Dagrdagerrorhandling;
-using DAGns_Dag.DAGns_Dagrdagformatter;
-using DAGns_Dag.DAGns_Dagrdagmapper;
-using DAGns_Dag.DAGns_Dagrdagmapperc;
-using DAGns_Dag.DAGns_Dagrdagsession;
-using DAGns_Dag.DAGns_Dagrdagsessionc;
 using System;
 
 namespace DAGns_Dag.DAGns_Dagrdagacc_apiC

@@ -1,4 +1,3 @@
-using DAGnative;
 
 namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
 {

@@ -1,5 +1,4 @@
 using System;
-using DAGnative;
 
 namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
 {
@@ -569,9 +568,9 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAG_string._encode(_formatter.Encode_valarg_start(4), customFolder);
       DAG_boolean._encode(_formatter.Encode_valarg_start(5), restoreEntire);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      // The engine's reply is cast straight to RRestoreResults. A value the enum does not define
-      // still comes through as a bare number.
-      RRestoreResults __result_id = (RRestoreResults)_deformatter.Decode_valresult_start(1006).Decode_enumeration();
+      // The engine's reply is cast to RRestoreResults through its ulong. A value the enum does not
+      // define still comes through as a bare number.
+      RRestoreResults __result_id = (RRestoreResults)(int)(ulong)_deformatter.Decode_valresult_start(1006).Decode_enumeration();
       return __result_id;
     }
 
