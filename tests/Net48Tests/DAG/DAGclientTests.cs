@@ -32,7 +32,7 @@ namespace Net48Tests.DAG
                 Assert.Equal(1, equal);
                 Assert.True(client.Types.m_valid);
                 Assert.Equal(7, Session(client).SessionID());
-                Assert.Contains("1 init", engine.Lines);
+                Assert.True(engine.Said("1 init"));
             }
         }
 
@@ -44,7 +44,7 @@ namespace Net48Tests.DAG
                 int equal;
                 DAGclient_RetrospectDirectEngineDAG client = Connect(engine, out equal);
                 Assert.Equal(0, equal);
-                Assert.Contains("1 init, type table sent", engine.Lines);
+                Assert.True(engine.Said("1 init, type table sent"));
                 Assert.True(client.Types.m_valid);
                 RSession session = Session(client);
                 Assert.Equal("Administrator", (string)session.Owner());

@@ -37,7 +37,15 @@ namespace Net48Tests.DAG
                     throw new Exception("engine stand-in did not start: " + exe);
         }
 
-        public string[] Lines { get { lock (m_lines) return m_lines.ToArray(); } }
+        // Whether the stand-in wrote this line (its output is read on another thread: wait a little).
+        public bool Said(string line)
+        {
+            for (int i = 0; i < 100; i++, Thread.Sleep(100))
+                lock (m_lines)
+                    if (m_lines.Contains(line))
+                        return true;
+            return false;
+        }
 
         public void Dispose()
         {
