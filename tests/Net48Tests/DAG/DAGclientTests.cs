@@ -121,7 +121,15 @@ namespace Net48Tests.DAG
                 Assert.Equal("Administrator", (string)session.Owner());
             }
         }
+    }
 
+    // Clears DAGstream's shared encoder, so it runs alone (not beside tests that use the codec).
+    [CollectionDefinition("DAGstream encoder", DisableParallelization = true)]
+    public class DAGstreamEncoderCollection { }
+
+    [Collection("DAGstream encoder")]
+    public class DAGstreamTests
+    {
         // Strings travel as big-endian UTF-16 whichever of ReadString and WriteString runs first.
         [Fact]
         public void ReadString_FirstInProcess_DecodesBigEndian()
