@@ -21,7 +21,6 @@
 // RExecutionHistory with that object id; GetClients and CheckStatus(address) use the RClientInfo
 // objects (name, resAddr).
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
