@@ -15,11 +15,19 @@ namespace Net48Tests.DAG
 
         public int Port { get; private set; }
 
+        public static string Exe
+        {
+            get
+            {
+                string bin = Path.GetDirectoryName(new Uri(typeof(EngineStandIn).Assembly.CodeBase).LocalPath);
+                string config = Path.GetFileName(Path.GetDirectoryName(bin));
+                return Path.GetFullPath(Path.Combine(bin, "../../../../../003_DAGnsDag/stubs/engine/bin", config, "net48/engine.exe"));
+            }
+        }
+
         public EngineStandIn(string options = "")
         {
-            string bin = Path.GetDirectoryName(new Uri(typeof(EngineStandIn).Assembly.CodeBase).LocalPath);
-            string config = Path.GetFileName(Path.GetDirectoryName(bin));
-            string exe = Path.GetFullPath(Path.Combine(bin, "../../../../../003_DAGnsDag/stubs/engine/bin", config, "net48/engine.exe"));
+            string exe = Exe;
             m_process = new Process { StartInfo = new ProcessStartInfo("mono", "\"" + exe + "\" -port 0 " + options) {
                 UseShellExecute = false, RedirectStandardOutput = true } };
             m_process.OutputDataReceived += (s, e) => {

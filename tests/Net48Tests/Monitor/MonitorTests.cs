@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -66,6 +65,11 @@ namespace Net48Tests.Monitor
             for (int i = 0; i < 300 && !test(); i++)
                 Thread.Sleep(100);
             Assert.True(test());
+        }
+
+        static Process Xdotool(string commands)
+        {
+            return Process.Start(new ProcessStartInfo("xdotool", commands) { UseShellExecute = false });
         }
 
         // Job 4 and Exit: the entry point opens the borderless window with its page and size from the
@@ -170,9 +174,7 @@ namespace Net48Tests.Monitor
         [Fact]
         public void LaunchStartsTheEngineProgram()
         {
-            string bin = Path.GetDirectoryName(typeof(MonitorTests).Assembly.Location);
-            Settings.Default["EngineProgram"] = Path.GetFullPath(Path.Combine(bin, "../../../../../003_DAGnsDag/stubs/engine/bin",
-                Path.GetFileName(Path.GetDirectoryName(bin)), "net48/engine.exe"));
+            Settings.Default["EngineProgram"] = EngineStandIn.Exe;
             using (Window window = new Window())
             {
                 Assert.Equal(main.kNotRunning, window.Call(p => p.GetServerRunningStatus()));
@@ -211,10 +213,9 @@ namespace Net48Tests.Monitor
             {
                 Point start = window.Call(() => window.Form.Location);
                 Point grab = new Point(start.X + 20, start.Y + 10);
-                Process mouse = Process.Start(new ProcessStartInfo("xdotool", string.Format(
-                    "mousemove {0} {1} mousedown 1 sleep 1 mousemove {2} {3} sleep 1 mouseup 1",
-                    grab.X, grab.Y, grab.X + 50, grab.Y + 30)) { UseShellExecute = false });
-                Thread.Sleep(500);
+                Xdotool(string.Format("mousemove {0} {1} mousedown 1", grab.X, grab.Y)).WaitForExit();
+                Until(() => window.Call(() => Control.MouseButtons) == MouseButtons.Left);
+                Process mouse = Xdotool(string.Format("sleep 1 mousemove {0} {1} sleep 1 mouseup 1", grab.X + 50, grab.Y + 30));
                 window.Call(p => { p.MoveWindow(); return 0; });
                 mouse.WaitForExit();
                 Assert.Equal(new Point(start.X + 50, start.Y + 30), window.Call(() => window.Form.Location));
