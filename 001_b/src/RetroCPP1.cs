@@ -101,6 +101,7 @@ internal partial class RetroEx2k7
                     num2 = 18446744073709551615uL;
                 }
                 ushort* ptr = (ushort*)Module1.xr(num2);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)this.m_machineName);
                 this.m_machineName = ptr;
                 // Stores the capacity in chars, not bytes, to match the comparison above.
                 this.m_machineNameChars = num;
@@ -174,11 +175,11 @@ internal partial class ExchBackupApi
         return ExchBackupApi.m_pBackupApi;
     }
 
-    public unsafe uint GetModHnd()
+    public unsafe ulong GetModHnd()
     {
-        uint result;
+        ulong result;
         HINSTANCE__* ptr = this.m_hModule;
-        result = (uint)ptr;
+        result = (ulong)ptr;
         return result;
     }
 

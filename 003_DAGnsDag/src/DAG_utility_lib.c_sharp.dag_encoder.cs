@@ -22,7 +22,7 @@ public abstract class DAGencoder {
 		int		countSendOffset = formatter.AllocateCount();
 		while(val64 != 0) {
 			formatter.WriteInt8((byte)(val64 & 0xff));
-			val64 >>= 8;
+			val64 = (long)((ulong)val64 >> 8);
 			format++;
 		}
 		if(val < 0)

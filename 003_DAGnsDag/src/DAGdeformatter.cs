@@ -379,6 +379,8 @@ namespace DAGns_Dag
 
 		public static bool operator==(DAG_enumeration enum1, DAG_enumeration enum2)
 		{
+			if ((object)enum1 == null || (object)enum2 == null)
+				return (object)enum1 == (object)enum2;
 			return enum1.m_value == enum2.m_value;
 		}
 

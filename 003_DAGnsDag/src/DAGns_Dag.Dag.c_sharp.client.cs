@@ -141,6 +141,7 @@ abstract class DAGclient {
 		if(m_channel != null) {
 			m_channel.Disconnect();
 			m_channel = null;
+			m_connected = false;
 		}
 	}
 	private bool IsConnected() {

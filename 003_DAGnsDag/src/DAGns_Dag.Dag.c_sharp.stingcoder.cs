@@ -65,7 +65,7 @@ class DAGformatter : DAGstream {
 		int		countSendOffset = AllocateCount();
 		while(val64 != 0) {
 			WriteInt8((byte)(val64 & 0xff));
-			val64 >>= 8;
+			val64 = (long)((ulong)val64 >> 8);
 			format++;
 		}
 		if((long)val < 0)
@@ -120,7 +120,7 @@ class DAGformatter : DAGstream {
 		Encode_string((DAG_string)val.Description());
 	}
 	public void Encode_object(int oID, int tID) {
-		WriteInt32(tID);
+		WriteInt32(m_translator.TypeXlateOut(tID));
 		WriteInt32(oID);
 	}
 }

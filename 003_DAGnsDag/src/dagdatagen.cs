@@ -24,8 +24,8 @@ namespace DAGns_Dag {
 
 		/// <summary>
 		/// Rounds mark+size up to the next multiple of 4096; an exact multiple still gains a full
-		/// block, e.g. 4096 -&gt; 8192, 5000 -&gt; 8192. Only bytes before m_mark are copied, so
-		/// data between m_mark and m_used is lost when growth happens after a rewind.
+		/// block, e.g. 4096 -&gt; 8192, 5000 -&gt; 8192. All m_used bytes are copied, so growth after a
+		/// rewind keeps the data past the cursor.
 		/// </summary>
 		void increase_buffer (int size)
 		{
@@ -37,7 +37,7 @@ namespace DAGns_Dag {
 
 		  // exact copy of existing part of buffer plus extended additional part
 		  byte[] nb = new byte[size];
-		  System.Buffer.BlockCopy (m_buffer, 0, nb, 0, m_mark);
+		  System.Buffer.BlockCopy (m_buffer, 0, nb, 0, m_used);
 		  m_buffer = nb;
 		  m_bufsize = size;
 		}
@@ -50,8 +50,7 @@ namespace DAGns_Dag {
 		}
 
 		/// <summary>
-		/// Copies only the first m_mark bytes, so bytes between m_mark and m_used are zero in the
-		/// copy even though m_used keeps the source value.
+		/// Copies all m_used bytes and keeps the source's cursor.
 		/// </summary>
 		public DAGstream (DAGstream source)
 		{
@@ -59,7 +58,7 @@ namespace DAGns_Dag {
 		  m_buffer = new byte[m_bufsize];
 		  m_used = source.m_used;
 		  m_mark = source.m_mark;
-		  System.Buffer.BlockCopy (source.m_buffer, 0, m_buffer, 0, m_mark);
+		  System.Buffer.BlockCopy (source.m_buffer, 0, m_buffer, 0, m_used);
 		}
 
 		public void Reset ()

@@ -82,7 +82,7 @@ class DAG_1d_RTreeFolder : DAGproxy {
 	/// </summary>
 	public void _Set(DAG_1d_RTreeFolder _rhs) {
 		if(_value != null) {
-			_value = _rhs;
+			_value = (RTreeFolder[])_rhs;
 			return;
 		}
 		if(_rhs._value != null) {
@@ -156,7 +156,7 @@ class DAG_1d_RRestorePoint : DAGproxy {
 
 	public void _Set(DAG_1d_RRestorePoint _rhs) {
 		if(_value != null) {
-			_value = _rhs;
+			_value = (RRestorePoint[])_rhs;
 			return;
 		}
 		if(_rhs._value != null) {

@@ -418,8 +418,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
         public static implicit operator DAG_1d_RObject(RObject[] _rhs) { return new DAG_1d_RObject(_rhs); }
         internal void _Set(DAG_1d_RObject _rhs) {
             // A property built from a local value only swaps its local copy; nothing is sent to
-            // the engine and the source proxy is kept as the new local value.
-            if (_value != null) { _value = _rhs; return; }
+            // the engine and the source's array becomes the new local value.
+            if (_value != null) { _value = (RObject[])_rhs; return; }
             // When the source holds a local array, it is sent element by element through the array
             // overload rather than assigned as a remote reference, so later changes to the source
             // do not reach this property.
@@ -494,7 +494,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
         }
         public static implicit operator DAG_1d_RVolume(RVolume[] _rhs) { return new DAG_1d_RVolume(_rhs); }
         internal void _Set(DAG_1d_RVolume _rhs) {
-            if (_value != null) { _value = _rhs; return; }
+            if (_value != null) { _value = (RVolume[])_rhs; return; }
             if (_rhs._value != null) { _Set((RVolume[])_rhs._value); return; } // copied by value
             DAGrequest _rq = new DAGrequest(_self.Client()); _rq.Formatter().Encode_assign(this, _rhs); _rq.CallVoid();
         }
@@ -534,7 +534,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
         }
         public static implicit operator DAG_1d_RExecutionUnit(RExecutionUnit[] _rhs) { return new DAG_1d_RExecutionUnit(_rhs); }
         internal void _Set(DAG_1d_RExecutionUnit _rhs) {
-            if (_value != null) { _value = _rhs; return; }
+            if (_value != null) { _value = (RExecutionUnit[])_rhs; return; }
             if (_rhs._value != null) { _Set((RExecutionUnit[])_rhs._value); return; } // copied by value
             DAGrequest _rq = new DAGrequest(_self.Client()); _rq.Formatter().Encode_assign(this, _rhs); _rq.CallVoid();
         }
@@ -574,7 +574,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
         }
         public static implicit operator DAG_1d_RExecutionHistory(RExecutionHistory[] _rhs) { return new DAG_1d_RExecutionHistory(_rhs); }
         internal void _Set(DAG_1d_RExecutionHistory _rhs) {
-            if (_value != null) { _value = _rhs; return; }
+            if (_value != null) { _value = (RExecutionHistory[])_rhs; return; }
             if (_rhs._value != null) { _Set((RExecutionHistory[])_rhs._value); return; } // copied by value
             DAGrequest _rq = new DAGrequest(_self.Client()); _rq.Formatter().Encode_assign(this, _rhs); _rq.CallVoid();
         }
@@ -614,7 +614,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
         }
         public static implicit operator DAG_1d_RTreeObject(RTreeObject[] _rhs) { return new DAG_1d_RTreeObject(_rhs); }
         internal void _Set(DAG_1d_RTreeObject _rhs) {
-            if (_value != null) { _value = _rhs; return; }
+            if (_value != null) { _value = (RTreeObject[])_rhs; return; }
             if (_rhs._value != null) { _Set((RTreeObject[])_rhs._value); return; } // copied by value
             DAGrequest _rq = new DAGrequest(_self.Client()); _rq.Formatter().Encode_assign(this, _rhs); _rq.CallVoid();
         }
@@ -654,7 +654,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
         }
         public static implicit operator DAG_1d_RTreeNode(RTreeNode[] _rhs) { return new DAG_1d_RTreeNode(_rhs); }
         internal void _Set(DAG_1d_RTreeNode _rhs) {
-            if (_value != null) { _value = _rhs; return; }
+            if (_value != null) { _value = (RTreeNode[])_rhs; return; }
             if (_rhs._value != null) { _Set((RTreeNode[])_rhs._value); return; } // copied by value
             DAGrequest _rq = new DAGrequest(_self.Client()); _rq.Formatter().Encode_assign(this, _rhs); _rq.CallVoid();
         }

@@ -33,6 +33,11 @@ namespace Net48Tests.DAG
                 Assert.True(client.Types.m_valid);
                 Assert.Equal(7, Session(client).SessionID());
                 Assert.True(engine.Said("1 init"));
+
+                // A second Connect on the same client opens a new channel, which needs its own
+                // handshake and type init.
+                client.Connect(new DAGaddress("127.0.0.1", engine.Port));
+                Assert.Equal(7, Session(client).SessionID());
             }
         }
 
@@ -143,6 +148,80 @@ namespace Net48Tests.DAG
             DAGstream back = new DAGstream();
             back.WriteString("Aé");
             Assert.Equal(new byte[] { 0x00, 0x41, 0x00, 0xE9 }, back.Buffer().buffer.Take(back.Used()).ToArray());
+        }
+
+        // Bytes between the cursor and the used length survive a copy and a growth.
+        [Fact]
+        public void CopyAndGrowth_AfterRewind_KeepWrittenBytes()
+        {
+            DAGstream stream = new DAGstream();
+            stream.WriteInt64(0x0102030405060708);
+            stream.Rewind();
+            Assert.Equal(0x0102030405060708, new DAGstream(stream).ReadInt64());
+            stream.Allocate(5000);
+            Assert.Equal(0x0102030405060708, stream.ReadInt64());
+        }
+    }
+
+    public class DAGcodecTests
+    {
+        sealed class MappingTranslator : DAGtranslator
+        {
+            public MappingTranslator() : base(new string[0])
+            {
+                PreImportTypes();
+                addTypeMapping(1013, 2013);
+                PostImportTypes();
+            }
+            public override void ImportTypes(DAGdynabase other) { }
+        }
+
+        // The most negative integer has a magnitude that only fits unsigned; both encoders end.
+        [Fact]
+        public void EncodeInteger_MinValue_RoundTrips()
+        {
+            DAGformatter formatter = new DAGformatter(null);
+            formatter.Encode_integer(long.MinValue);
+            typeof(DAGencoder).GetMethod("encode_integer", BindingFlags.NonPublic | BindingFlags.Static, null,
+                new[] { typeof(DAGformatter), typeof(long) }, null).Invoke(null, new object[] { formatter, long.MinValue });
+            DAGdeformatter deformatter = new DAGdeformatter(null, formatter);
+            deformatter.Rewind();
+            Assert.Equal(long.MinValue, (long)deformatter.Decode_integer());
+            Assert.Equal(long.MinValue, (long)deformatter.Decode_integer());
+        }
+
+        // An object reference goes out under the remote type id and comes back under the local one.
+        [Fact]
+        public void EncodeObject_TranslatesTheTypeId()
+        {
+            MappingTranslator translator = new MappingTranslator();
+            DAGformatter formatter = new DAGformatter(translator);
+            formatter.Encode_object(5, 1013);
+            DAGdeformatter deformatter = new DAGdeformatter(translator, formatter);
+            deformatter.Rewind();
+            Assert.Equal(2013, deformatter.PeekInt32());
+            DAG_object reference = deformatter.Decode_object();
+            Assert.Equal(5, reference.oID);
+            Assert.Equal(1013, reference.tID);
+        }
+
+        [Fact]
+        public void EnumerationEquality_WithNull()
+        {
+            DAG_enumeration value = 3ul;
+            Assert.False(value == null);
+            Assert.True(value != null);
+            Assert.True((DAG_enumeration)null == null);
+            Assert.True(value == 3ul);
+        }
+
+        // A proxy over a local array takes the other proxy's array, not the proxy itself.
+        [Fact]
+        public void LocalArrayProxy_SetFromProxy_HoldsTheArray()
+        {
+            DAG_1d_RTreeFolder folders = new DAG_1d_RTreeFolder(new RTreeFolder[2]);
+            folders._Set(new DAG_1d_RTreeFolder(new RTreeFolder[3]));
+            Assert.Equal(3, ((RTreeFolder[])folders).Length);
         }
     }
 }

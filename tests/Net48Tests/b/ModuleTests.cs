@@ -121,11 +121,11 @@ namespace Net48Tests.b
                 {
                     own = Module1.LoadLibraryW((ushort*)name);
                 }
-                Assert.Equal((uint)own, api.GetModHnd());
+                Assert.Equal((ulong)own, api.GetModHnd());
 
                 api.Dispose();
                 api.Dispose();
-                Assert.Equal(0u, api.GetModHnd());
+                Assert.Equal(0ul, api.GetModHnd());
                 Assert.True(BackupLibraryMapped());
                 Module1.FreeLibrary(own);
                 Assert.False(BackupLibraryMapped());
