@@ -2,6 +2,7 @@ using Microsoft.VisualC;
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Security.Permissions;
 using System.Management.Automation;
@@ -101,7 +102,7 @@ internal partial class RetroEx2k7
                     num2 = 18446744073709551615uL;
                 }
                 ushort* ptr = (ushort*)Module1.xr(num2);
-                System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)this.m_machineName);
+                Marshal.FreeHGlobal((IntPtr)this.m_machineName);
                 this.m_machineName = ptr;
                 // Stores the capacity in chars, not bytes, to match the comparison above.
                 this.m_machineNameChars = num;
