@@ -8,7 +8,7 @@ using std;
 /// </summary>
 internal static class Module1
 {
-    internal static unsafe _BACKUP_NODE_TREE* g_pBackupNodeTree = (_BACKUP_NODE_TREE*)xr((ulong)sizeof(_BACKUP_NODE_TREE));
+    internal static unsafe _BACKUP_NODE_TREE* g_pBackupNodeTree = (_BACKUP_NODE_TREE*)Alloc((ulong)sizeof(_BACKUP_NODE_TREE));
 
     [DllImport("KERNEL32.dll")]
     internal static extern unsafe int lstrlenW(ushort* lpString);
@@ -25,27 +25,27 @@ internal static class Module1
     [DllImport("KERNEL32.dll")]
     internal static extern unsafe int FreeLibrary(HINSTANCE__* hLibModule);
 
-    internal static unsafe void* xr(ulong cb)
+    internal static unsafe void* Alloc(ulong cb)
     {
         return (void*)Marshal.AllocHGlobal(checked((IntPtr)(long)cb));
     }
 
-    internal static unsafe void ub(NativeRecord* target, NativeRecord* source)
+    internal static unsafe void CopyRecord(NativeRecord* target, NativeRecord* source)
     {
         Buffer.MemoryCopy(source, target, sizeof(NativeRecord), sizeof(NativeRecord));
     }
 
-    internal static unsafe void uc(NativeRecord* target)
+    internal static unsafe void DestroyRecord(NativeRecord* target)
     {
         *target = default(NativeRecord);
     }
 
-    internal static unsafe void ud(NativeHandle* target, NativeHandle* source)
+    internal static unsafe void AssignHandle(NativeHandle* target, NativeHandle* source)
     {
         Buffer.MemoryCopy(source, target, sizeof(NativeHandle), sizeof(NativeHandle));
     }
 
-    internal static unsafe void uk(NativeBuffer* target, NativeBuffer* source)
+    internal static unsafe void MoveBuffer(NativeBuffer* target, NativeBuffer* source)
     {
         Buffer.MemoryCopy(source, target, sizeof(NativeBuffer), sizeof(NativeBuffer));
         *source = default(NativeBuffer);

@@ -33,44 +33,37 @@ internal partial class RetroEx2k7
     /// </summary>
     public unsafe int HrESEBackupGetDependencyInfoWrapper(byte* pInBuf, byte* pOutBuf, uint* pOutLen)
     {
-        int result = -1;
-        return result;
+        return -1;
     }
 
     public unsafe int HrESERestoreLoadEnvironmentWrapper(byte* pInBuf, byte* pOutBuf, uint* pOutLen)
     {
-        int result = -1;
-        return result;
+        return -1;
     }
 
     public unsafe int ESERestoreFreeEnvironmentWrapper(byte* pInBuf, byte* pOutBuf, uint* pOutLen)
     {
-        int result = -1;
-        return result;
+        return -1;
     }
 
     public unsafe int HrESERestoreGetEnvironmentWrapper(byte* pInBuf, byte* pOutBuf, uint* pOutLen)
     {
-        int result = -1;
-        return result;
+        return -1;
     }
 
     public unsafe int HrESERestoreAddDatabaseNSWrapper(byte* pInBuf, byte* pOutBuf, uint* pOutLen)
     {
-        int result = -1;
-        return result;
+        return -1;
     }
 
     public unsafe int HrESESnapshotStartWrapper(byte* pInBuf, byte* pOutBuf, uint* pOutLen)
     {
-        int result = -1;
-        return result;
+        return -1;
     }
 
     public unsafe int HrESESnapshotStopWrapper(byte* pInBuf, byte* pOutBuf, uint* pOutLen)
     {
-        int result = -1;
-        return result;
+        return -1;
     }
 
     /// <summary>
@@ -79,7 +72,6 @@ internal partial class RetroEx2k7
     /// </summary>
     public unsafe int HrValidateServerWrapper(byte* pInBuf, byte* pOutBuf, uint* pOutLen)
     {
-        int result;
         // The count includes the terminator, so "SRV01" needs 6 chars.
         ulong needed = checked((ulong)(Module1.lstrlenW((ushort*)pInBuf) + 1));
         // The buffer is reallocated only when it is absent or too small. A shorter name reuses the
@@ -88,37 +80,34 @@ internal partial class RetroEx2k7
         {
             checked
             {
-                ulong num = needed;
-                ulong num2;
+                ulong bytes;
                 // Converts chars to bytes at 2 bytes per UTF-16 unit, so 6 chars become 12 bytes.
                 // A count above half the ulong range requests the maximum size instead, so the
                 // byte size never wraps to a small value.
-                if (num <= 9223372036854775807uL)
+                if (needed <= long.MaxValue)
                 {
-                    num2 = num * 2uL;
+                    bytes = needed * 2uL;
                 }
                 else
                 {
-                    num2 = 18446744073709551615uL;
+                    bytes = ulong.MaxValue;
                 }
-                ushort* ptr = (ushort*)Module1.xr(num2);
+                ushort* buffer = (ushort*)Module1.Alloc(bytes);
                 Marshal.FreeHGlobal((IntPtr)this.m_machineName);
-                this.m_machineName = ptr;
+                this.m_machineName = buffer;
                 // Stores the capacity in chars, not bytes, to match the comparison above.
-                this.m_machineNameChars = num;
+                this.m_machineNameChars = needed;
             }
         }
         // Copying is safe in size because capacity was checked against the length plus terminator.
         Module1.lstrcpyW(this.m_machineName, (ushort*)pInBuf);
-        int num3 = HrValidateServer(Module1.g_pBackupNodeTree);
-        *(int*)pOutBuf = num3;
+        *(int*)pOutBuf = HrValidateServer(Module1.g_pBackupNodeTree);
         // The output length is optional. When given, it always reports 4 bytes for the int result.
         if (pOutLen != null)
         {
             *(int*)pOutLen = 4;
         }
-        result = 0;
-        return result;
+        return 0;
     }
 }
 
@@ -178,10 +167,7 @@ internal partial class ExchBackupApi
 
     public unsafe ulong GetModHnd()
     {
-        ulong result;
-        HINSTANCE__* ptr = this.m_hModule;
-        result = (ulong)ptr;
-        return result;
+        return (ulong)this.m_hModule;
     }
 
     private unsafe ExchBackupApi()

@@ -20,7 +20,7 @@ namespace std
         [SpecialName]
         public unsafe static void CopyConstruct(NativeRecord* target, NativeRecord* source)
         {
-            Module1.ub(target, source);
+            Module1.CopyRecord(target, source);
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace std
         [SpecialName]
         public unsafe static void Destruct(NativeRecord* target)
         {
-            Module1.uc(target);
+            Module1.DestroyRecord(target);
         }
     }
 
@@ -44,7 +44,7 @@ namespace std
         [SpecialName]
         public unsafe static void AssignFrom(NativeHandle* target, NativeHandle* source)
         {
-            Module1.ud(target, source);
+            Module1.AssignHandle(target, source);
         }
     }
 
@@ -60,7 +60,7 @@ namespace std
         [SpecialName]
         public unsafe static void MoveFrom(NativeBuffer* target, NativeBuffer* source)
         {
-            Module1.uk(target, source);
+            Module1.MoveBuffer(target, source);
         }
     }
 }

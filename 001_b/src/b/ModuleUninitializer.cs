@@ -20,14 +20,14 @@ namespace b
         [SecuritySafeCritical]
         internal void AddHandler(EventHandler handler)
         {
-            bool flag = false;
+            bool lockTaken = false;
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
                 RuntimeHelpers.PrepareConstrainedRegions();
-                // The flag is set only once the lock is actually taken, so the finally block
+                // lockTaken is set only once the lock is actually taken, so the finally block
                 // releases only a lock this call holds.
-                Monitor.Enter(ModuleUninitializer.@lock, ref flag);
+                Monitor.Enter(ModuleUninitializer.@lock, ref lockTaken);
                 // Prepares the handler ahead of time so it can run during unload without JIT work.
                 RuntimeHelpers.PrepareDelegate(handler);
                 // Handlers are stored in a Stack, so they run in reverse order of registration.
@@ -35,7 +35,7 @@ namespace b
             }
             finally
             {
-                if (flag)
+                if (lockTaken)
                 {
                     Monitor.Exit(ModuleUninitializer.@lock);
                 }
