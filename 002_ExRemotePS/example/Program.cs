@@ -1,5 +1,4 @@
 using System;
-using ExRemotePS;
 
 namespace ExRemotePS.Example
 {

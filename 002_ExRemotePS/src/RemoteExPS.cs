@@ -20,25 +20,25 @@ namespace ExRemotePS
             // user.
             if (userName.Length > 0)
             {
-                var ss = new SecureString();
+                var securePassword = new SecureString();
                 foreach (var ch in password.ToCharArray())
                 {
-                    ss.AppendChar(ch);
+                    securePassword.AppendChar(ch);
                 }
-                psCred = new PSCredential(userName, ss);
+                psCred = new PSCredential(userName, securePassword);
             }
             else
             {
                 psCred = null;
             }
 
-            var wsmanConnecionInfo = new WSManConnectionInfo(uri, @"http://schemas.microsoft.com/powershell/Microsoft.Exchange", psCred);
+            var wsmanConnectionInfo = new WSManConnectionInfo(uri, @"http://schemas.microsoft.com/powershell/Microsoft.Exchange", psCred);
             // Kerberos sign-in needs the server name to match the host's Kerberos name, not an IP
             // address.
-            wsmanConnecionInfo.AuthenticationMechanism = AuthenticationMechanism.Kerberos;
+            wsmanConnectionInfo.AuthenticationMechanism = AuthenticationMechanism.Kerberos;
             try
             {
-                Runspace rSpace = RunspaceFactory.CreateRunspace(wsmanConnecionInfo);
+                Runspace rSpace = RunspaceFactory.CreateRunspace(wsmanConnectionInfo);
                 if (rSpace != null)
                 {
                     this.mPSh = PowerShell.Create();
