@@ -3,7 +3,7 @@ using System;
 namespace DAGns_Dag
 {
     /// <summary>
-    /// Numbering starts at 1101 so that VersCurrent can be compared directly with VersFirst.
+    /// Guid is the connection scope id; VersFirst and VersCurrent are the interface's version range.
     /// </summary>
     public enum DAGIdentifierConstantsrdagacc_api : int
     {

@@ -43,7 +43,7 @@ public abstract class DAGencoder {
 	}
 	
 	private static void encode_string(DAGformatter formatter, string val) {
-		formatter.WriteInt8(2);
+		formatter.WriteInt8((byte)DAGeCoderConstants.DAGkCoderStringWords);
 		formatter.WriteInt32(val.Length);
 		formatter.WriteInt32(0);      /* width */
 		formatter.WriteString(val);

@@ -22,8 +22,8 @@ class DAGformatter : DAGstream {
 
 		// These two words must match the ones ReadHandshake checks, or the peer rejects the
 		// record.
-		WriteInt32(0x456D6344);
-		WriteInt32(0x44414721);
+		WriteInt32((int)DAGeCoderConstants.DAGkCoderRENRILIOTordelinMagic);
+		WriteInt32((int)DAGeCoderConstants.DAGkCoderInitMagic);
 		WriteInt32(firstversion);
 		WriteInt32(currentversion);
 		WriteInt32((int)opcode);
@@ -83,7 +83,7 @@ class DAGformatter : DAGstream {
 	/// The length is in characters, not bytes, and the width field is sent as 0.
 	/// </summary>
 	public void Encode_string(DAG_string val) {
-		WriteInt8(2);
+		WriteInt8((byte)DAGeCoderConstants.DAGkCoderStringWords);
 		WriteInt32(((string)val).Length);
 		WriteInt32(0);
 		WriteString((string)val);
@@ -115,7 +115,7 @@ class DAGformatter : DAGstream {
 		WriteInt64((long)(ulong)val);
 	}
 	public void Encode_exception(DAG_exception val) {
-		WriteInt32(14);
+		WriteInt32((int)DAGeOperation.DAGkOpException);
 		WriteInt32(val.id());
 		Encode_string((DAG_string)val.Description());
 	}
@@ -128,7 +128,7 @@ class DAGformatter : DAGstream {
 class DAGformatter_client : DAGformatter {
 	public DAGformatter_client(DAGtranslator xlator) : base(xlator) {}
 	public void Encode_constructor_start(int consID, int nargs) {
-		WriteInt32(2);
+		WriteInt32((int)DAGeOperation.DAGkOpCreate);
 		WriteInt32(m_translator.TypeXlateOut(consID));
 		WriteInt32(nargs);
 	}
@@ -144,41 +144,41 @@ class DAGformatter_client : DAGformatter {
 		}
 	}
 	public void Encode_method_start(DAGproxy proxy, int methID, int nargs) {
-		WriteInt32(8);
+		WriteInt32((int)DAGeOperation.DAGkOpMethod);
 		Encode_DAGfieldref(proxy._self, 1);
 		// The method id is written as a negative link, which sets it apart from field links.
 		WriteInt32(-m_translator.TypeXlateOut(methID));
 		WriteInt32(nargs);
 	}
 	public void Encode_assign(DAGproxy dest, DAGproxy src) {
-		WriteInt32(3);
+		WriteInt32((int)DAGeOperation.DAGkOpAssign);
 		Encode_DAGfieldref(src._self, 0);
 		Encode_DAGfieldref(dest._self, 0);
 	}
 	public void Encode_count(DAGproxy proxy) {
-		WriteInt32(4);
+		WriteInt32((int)DAGeOperation.DAGkOpCount);
 		Encode_DAGfieldref(proxy._self, 0);
 	}
 	/// <summary>
 	/// Returns this so the value encoder writes its argument straight after the put header.
 	/// </summary>
 	public DAGformatter_client Encode_put_start(DAGproxy dest) {
-		WriteInt32(5);
+		WriteInt32((int)DAGeOperation.DAGkOpPutProperty);
 		Encode_DAGfieldref(dest._self, 0);
 		Encode_valarg_start(0);
 		return this;
 	}
 	public void Encode_get(DAGproxy src) {
-		WriteInt32(6);
+		WriteInt32((int)DAGeOperation.DAGkOpGetProperty);
 		Encode_DAGfieldref(src._self, 0);
 	}
 	public void Encode_refarg(DAGproxy proxy, int nth) {
-		WriteInt32(10);
+		WriteInt32((int)DAGeOperation.DAGkOpArgReference);
 		WriteInt32(nth);
 		Encode_DAGfieldref(proxy._self, 0);
 	}
 	public DAGformatter_client Encode_valarg_start(int nth) {
-		WriteInt32(9);
+		WriteInt32((int)DAGeOperation.DAGkOpArgValue);
 		WriteInt32(nth);
 		return this;
 	}
@@ -208,7 +208,7 @@ class DAGdeformatter : DAGstream {
 		nameTableCount = -1;
 		// A short buffer or a wrong signature returns 0 rather than faulting, so the caller
 		// decides how to report it.
-		if(Used() < 64 || ReadInt32() != 0x456D6344 || ReadInt32() != 0x44414721)
+		if(Used() < 64 || ReadInt32() != (int)DAGeCoderConstants.DAGkCoderRENRILIOTordelinMagic || ReadInt32() != (int)DAGeCoderConstants.DAGkCoderInitMagic)
 			return 0;
 
 		firstversion = ReadInt32();
@@ -224,8 +224,7 @@ class DAGdeformatter : DAGstream {
 	public DAGeOperation QueryOp() {
 		if(Remaining() == 0)
 			return DAGeOperation.DAGkOpNothing;
-		DAGeOperation	op = (DAGeOperation)ReadInt32();
-		return op;
+		return (DAGeOperation)ReadInt32();
 	}
 	public void Decode_object_start(int tID, out int countp) {
 		++m_balance;
@@ -336,7 +335,7 @@ class DAGdeformatter : DAGstream {
 	}
 	public Boolean Decode_exception(out DAG_exception exc) {
 		// Peeks so a reply that isn't an exception is left unread for the result decoder.
-		if(PeekInt32() != 14) {
+		if(PeekInt32() != (int)DAGeOperation.DAGkOpException) {
 			exc = null;
 			return false;
 		}

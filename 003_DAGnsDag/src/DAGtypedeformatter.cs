@@ -557,8 +557,8 @@ namespace DAGns_Dag
 				                "expected kWireOpInitialize but got {0}", op);
 			int end = ReadSizeNext();
 			DAGeCoderConstants cc = (DAGeCoderConstants) ReadInt32();
-			typeinp = (cc & DAGeCoderConstants.DAGkCoderStringBytes) != 0;
-			typeoutp = (cc & DAGeCoderConstants.DAGkCoderStringWords) != 0;
+			typeinp = (cc & DAGeCoderConstants.DAGkCoderInitRecvTypes) != 0;
+			typeoutp = (cc & DAGeCoderConstants.DAGkCoderInitSendTypes) != 0;
 			Position(end);
 		}
 

@@ -376,18 +376,18 @@ namespace DAGns_Dag {
 
 		public void WriteInit (bool typeout, bool typein)
 		{
-		  // Fixed header of four 32-bit words: 17, 8, the string-mode flags, then 0.
-		  WriteInt32 (17);
+		  // Fixed header of four 32-bit words: the init tag, 8, the type-table flags, then 0.
+		  WriteInt32 ((int) DAGeOperation.DAGkOpInitialize);
 		  WriteInt32 (8);
 
 		  DAGeCoderConstants flgs = 0;
 		  if (typeout)
 		    {
-		      flgs |= DAGeCoderConstants.DAGkCoderStringBytes;
+		      flgs |= DAGeCoderConstants.DAGkCoderInitRecvTypes;
 		    }
 		  if (typein)
 		    {
-		      flgs |= DAGeCoderConstants.DAGkCoderStringWords;
+		      flgs |= DAGeCoderConstants.DAGkCoderInitSendTypes;
 		    }
 		  WriteInt32 ((int) flgs);
 		  WriteInt32 (0);
@@ -402,7 +402,7 @@ namespace DAGns_Dag {
 		/// </summary>
 		protected void writeNames (string[] table)
 		{
-		  WriteInt32 (15);
+		  WriteInt32 ((int) DAGeOperation.DAGkOpNameTable);
 		  int tabSizeMarker = AllocateSize ();
 
 		  WriteInt32 (0);
@@ -429,7 +429,7 @@ namespace DAGns_Dag {
 		/// </summary>
 		protected int startTypes (int nscount)
 		{
-		  WriteInt32 (16);
+		  WriteInt32 ((int) DAGeOperation.DAGkOpTypeTree);
 		  int sizeMark = AllocateSize ();
 		  WriteInt32 (0);
 		  WriteInt32 (nscount);
@@ -443,7 +443,7 @@ namespace DAGns_Dag {
 
 		protected int startNS (int nte, int typecount)
 		{
-		  WriteInt32 (50);
+		  WriteInt32 ((int) DAGkWkt.DAGkWireWkt_namespace);
 		  int sizeMark = AllocateSize ();
 		  WriteInt32 (0);
 		  WriteInt32 (nte);
@@ -472,7 +472,7 @@ namespace DAGns_Dag {
 
 		protected int startEnumeration (int tID, int nte, int dimensions, int itemcount)
 		{
-		  WriteInt32 (51);
+		  WriteInt32 ((int) DAGkWkt.DAGkWireWkt_anenumeration);
 		  int sizeMark = AllocateSize ();
 		  WriteInt32 (0);
 		  WriteInt32 (tID);
@@ -489,7 +489,7 @@ namespace DAGns_Dag {
 
 		protected int startSet (int tID, int nte, int dimensions, int itemcount)
 		{
-		  WriteInt32 (52);
+		  WriteInt32 ((int) DAGkWkt.DAGkWireWkt_aset);
 		  int sizeMark = AllocateSize ();
 		  WriteInt32 (0);
 		  WriteInt32 (tID);
@@ -506,7 +506,7 @@ namespace DAGns_Dag {
 
 		protected int startClass (int tID, int nte, int dimensions, int fieldcount)
 		{
-		  WriteInt32 (54);
+		  WriteInt32 ((int) DAGkWkt.DAGkWireWkt_class);
 		  int sizeMark = AllocateSize ();
 		  WriteInt32 (0);
 		  WriteInt32 (tID);
@@ -523,7 +523,7 @@ namespace DAGns_Dag {
 
 		protected int startStructure (int tID, int nte, int dimensions, int fieldcount)
 		{
-		  WriteInt32 (53);
+		  WriteInt32 ((int) DAGkWkt.DAGkWireWkt_structure);
 		  int sizeMark = AllocateSize ();
 		  WriteInt32 (0);
 		  WriteInt32 (tID);
@@ -540,7 +540,7 @@ namespace DAGns_Dag {
 
 		protected void item (int tID, int nte, long ivalue)
 		{
-		  WriteInt32 (55);
+		  WriteInt32 ((int) DAGkWkt.DAGkWireWkt_item);
 		  WriteInt32 (20);
 		  WriteInt32 (0);
 		  WriteInt32 (tID);
@@ -551,7 +551,7 @@ namespace DAGns_Dag {
 
 		protected void valfield (int tID, int nte, int flg, int typeTypeID, int dimensions)
 		{
-		  WriteInt32 (56);
+		  WriteInt32 ((int) DAGkWkt.DAGkWireWkt_value);
 		  WriteInt32 (24);
 		  WriteInt32 (0);
 		  WriteInt32 (tID);
@@ -563,7 +563,7 @@ namespace DAGns_Dag {
 
 		protected void property (int tID, int nte, int flg, int typeTypeID, int dimensions)
 		{
-		  WriteInt32 (57);
+		  WriteInt32 ((int) DAGkWkt.DAGkWireWkt_property);
 		  WriteInt32 (24);
 		  WriteInt32 (0);
 		  WriteInt32 (tID);
@@ -575,7 +575,7 @@ namespace DAGns_Dag {
 
 		protected int startMethod (int tID, int nte, int flg, int parmcount, int retTypeID, int dimensions)
 		{
-		  WriteInt32 (58);
+		  WriteInt32 ((int) DAGkWkt.DAGkWireWkt_method);
 		  int sizeMark = AllocateSize ();
 		  WriteInt32 (0);
 		  WriteInt32 (tID);
@@ -594,7 +594,7 @@ namespace DAGns_Dag {
 
 		protected void parameter (int tID, int nte, int flg, int dimensions)
 		{
-		  WriteInt32 (59);
+		  WriteInt32 ((int) DAGkWkt.DAGkWireWkt_parameter);
 		  WriteInt32 (20);
 		  WriteInt32 (0);
 		  WriteInt32 (tID);

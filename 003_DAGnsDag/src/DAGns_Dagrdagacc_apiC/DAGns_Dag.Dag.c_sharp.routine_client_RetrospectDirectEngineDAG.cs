@@ -15,7 +15,7 @@ class DAGclient_RetrospectDirectEngineDAG : DAGclient {
 		return new DAGtranslator_RetrospectDirectEngineDAG(Types);
 	}
 // Constructor
-    public DAGclient_RetrospectDirectEngineDAG() : base(100L, 1101, 1102, 268) {
+    public DAGclient_RetrospectDirectEngineDAG() : base((long)DAGIdentifierConstantsrdagacc_api.Guid, (int)DAGIdentifierConstantsrdagacc_api.VersFirst, (int)DAGIdentifierConstantsrdagacc_api.VersCurrent, DAGtypes_RetrospectDirectEngineDAG.DAGNameTableCount) {
 		Types = new DAGtypes_RetrospectDirectEngineDAG(this);
 	}
     public override DAGproxy CreateProxy(int _objid, int _wantTID) {

@@ -45,7 +45,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
 		static List<Obj> s_units = new List<Obj>();
 		static Obj s_session;
 		static int s_nextId = 1;
-		static int s_first = 1101, s_current = 1102;
+		static int s_first = (int)DAGIdentifierConstantsrdagacc_api.VersFirst, s_current = (int)DAGIdentifierConstantsrdagacc_api.VersCurrent;
 		static bool s_otherSession;
 		static object s_lock = new object();
 
@@ -212,7 +212,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
 				switch (op) {
 				case DAGeOperation.DAGkOpInitialize:
 					d.ReadSizeNext();
-					bool types = (d.ReadInt32() & (int)DAGeCoderConstants.DAGkCoderStringWords) != 0;
+					bool types = (d.ReadInt32() & (int)DAGeCoderConstants.DAGkCoderInitSendTypes) != 0;
 					Console.WriteLine("{0} init{1}", reqid, types ? ", type table sent" : "");
 					DAGtypeFormatter tf = new DAGtypeFormatter_RetrospectDirectEngineDAG();
 					tf.WriteInt32(0);
