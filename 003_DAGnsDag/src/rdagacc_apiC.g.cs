@@ -30,7 +30,7 @@ namespace DAGns_Dag {
 				     _onext_idx < _obj_size;
 				     _onext_idx++) {
 					_obj [_onext_idx]=
-						(DAG_string)_ddin.Decode_string ();
+						_ddin.Decode_string ();
 				}
 				_ddin.Decode_object_end ();
 			}

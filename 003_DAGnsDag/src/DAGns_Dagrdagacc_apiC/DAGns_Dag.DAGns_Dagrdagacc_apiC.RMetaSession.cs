@@ -35,7 +35,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
             DAGdeformatter_client _rff = _dr.CallSync();
             // Uses "as", so a result that is not an RSession comes back as null instead of
             // throwing.
-            RSession _fret = ((RSession)((_dr.ResolveObjectRef(_rff.Decode_refresult()) as RSession)));
+            RSession _fret = _dr.ResolveObjectRef(_rff.Decode_refresult()) as RSession;
             return _fret;
         }
     }

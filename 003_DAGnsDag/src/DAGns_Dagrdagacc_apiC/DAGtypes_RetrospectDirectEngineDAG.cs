@@ -487,20 +487,20 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
                 /// </summary>
                 public RMetaSession Create()
                 {
-                    DAGrequest req1=new DAGrequest(_client);
-                    DAGformatter_client parameter1=req1.Formatter();
+                    DAGrequest request=new DAGrequest(_client);
+                    DAGformatter_client formatter=request.Formatter();
                     // Each Create in this file passes its own first value (1001, 1014, 1175,
                     // 1383), and this pattern cannot be copied to another type without taking that
                     // type's value. The second value equals the number of arguments encoded after
                     // it, which is 0 here.
-                    parameter1.Encode_constructor_start(1001,0);
-                    // All arguments are encoded on parameter1 before CallSync, and the result is
+                    formatter.Encode_constructor_start(1001,0);
+                    // All arguments are encoded on formatter before CallSync, and the result is
                     // then read from the deformatter it returns.
-                    DAGdeformatter_client value1=req1.CallSync();
+                    DAGdeformatter_client reply=request.CallSync();
                     // The result is decoded as an object reference, and the client resolves it to
                     // a local object. The cast throws InvalidCastException if the resolved object
                     // is of another type, while a null reference passes through the cast as null.
-                    return (RMetaSession)_client.ResolveObjectRef(value1.Decode_refresult());
+                    return (RMetaSession)_client.ResolveObjectRef(reply.Decode_refresult());
                 }
             }
             /// <summary>
@@ -690,15 +690,15 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
                 /// </summary>
                 public RSession Create(DAG_string owner)
                 {
-                    DAGrequest req1=new DAGrequest(_client);
-                    DAGformatter_client parameter1=req1.Formatter();
-                    parameter1.Encode_constructor_start(1014,1);
+                    DAGrequest request=new DAGrequest(_client);
+                    DAGformatter_client formatter=request.Formatter();
+                    formatter.Encode_constructor_start(1014,1);
                     // owner is written as a value argument through DAG_string's encoder into the
                     // slot that Encode_valarg_start opens. Its index 0 is the only slot allowed by
                     // the argument count of 1 given to the constructor start.
-                    DAG_string._encode(parameter1.Encode_valarg_start(0),owner);
-                    DAGdeformatter_client value1=req1.CallSync();
-                    return (RSession)_client.ResolveObjectRef(value1.Decode_refresult());
+                    DAG_string._encode(formatter.Encode_valarg_start(0),owner);
+                    DAGdeformatter_client reply=request.CallSync();
+                    return (RSession)_client.ResolveObjectRef(reply.Decode_refresult());
                 }
             }
             public class DAGmetatype_RObject : DAGmetatype
@@ -725,12 +725,12 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
                 /// </summary>
                 public RObject Create(RObject parent)
                 {
-                    DAGrequest req1=new DAGrequest(_client);
-                    DAGformatter_client parameter1=req1.Formatter();
-                    parameter1.Encode_constructor_start(1175,1);
-                    parameter1.Encode_refarg(parent,0);
-                    DAGdeformatter_client value1=req1.CallSync();
-                    return (RObject)_client.ResolveObjectRef(value1.Decode_refresult());
+                    DAGrequest request=new DAGrequest(_client);
+                    DAGformatter_client formatter=request.Formatter();
+                    formatter.Encode_constructor_start(1175,1);
+                    formatter.Encode_refarg(parent,0);
+                    DAGdeformatter_client reply=request.CallSync();
+                    return (RObject)_client.ResolveObjectRef(reply.Decode_refresult());
                 }
             }
             public class DAGmetatype_eClientPlatform : DAGmetatype
@@ -1100,12 +1100,12 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
                 /// </summary>
                 public RScript Create(RObject parent)
                 {
-                    DAGrequest req1=new DAGrequest(_client);
-                    DAGformatter_client parameter1=req1.Formatter();
-                    parameter1.Encode_constructor_start(1383,1);
-                    parameter1.Encode_refarg(parent,0);
-                    DAGdeformatter_client value1=req1.CallSync();
-                    return (RScript)_client.ResolveObjectRef(value1.Decode_refresult());
+                    DAGrequest request=new DAGrequest(_client);
+                    DAGformatter_client formatter=request.Formatter();
+                    formatter.Encode_constructor_start(1383,1);
+                    formatter.Encode_refarg(parent,0);
+                    DAGdeformatter_client reply=request.CallSync();
+                    return (RScript)_client.ResolveObjectRef(reply.Decode_refresult());
                 }
             }
             public class DAGmetatype_RArchive : DAGmetatype

@@ -95,7 +95,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
 		/// The two-argument form fixes the type id at 1208; the member ids that follow start just
 		/// past it, at -1209.
 		/// </summary>
-		public RClientInfo(DAGfieldref _parRef, int _link) : this(_parRef, _link, (int)1208) {}
+		public RClientInfo(DAGfieldref _parRef, int _link) : this(_parRef, _link, 1208) {}
 		/// <summary>
 		/// Assigns the remote state of _rhs to this object through one request; CallVoid sends it
 		/// without decoding a result.

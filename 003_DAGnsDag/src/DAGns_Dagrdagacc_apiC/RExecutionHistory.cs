@@ -30,7 +30,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
 		/// <summary>
 		/// The two-argument form fixes the type id at 1264.
 		/// </summary>
-		public RExecutionHistory(DAGfieldref _parRef, int _link) : this(_parRef, _link, (int)1264) {}
+		public RExecutionHistory(DAGfieldref _parRef, int _link) : this(_parRef, _link, 1264) {}
 		/// <summary>
 		/// Assigns the state of _rhs to this history record remotely with no reply decoded.
 		/// </summary>

@@ -56,7 +56,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
 		/// <summary>
 		/// Type id 1246 precedes the member ids that start at -1247.
 		/// </summary>
-		public RExecutionUnit(DAGfieldref _parRef, int _link) : this(_parRef, _link, (int)1246) {}
+		public RExecutionUnit(DAGfieldref _parRef, int _link) : this(_parRef, _link, 1246) {}
 		public void _Set(RExecutionUnit _rhs)
 		{
 			DAGrequest _req = new DAGrequest(_self.Client());

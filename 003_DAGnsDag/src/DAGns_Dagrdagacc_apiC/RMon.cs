@@ -345,15 +345,15 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
                 DAGdeformatter_client _rs = _rq.CallSync();
                 // The count comes back as a 64-bit integer and is narrowed to int; a count above
                 // int.MaxValue would not fit the returned length.
-                DAG_integer _ss; DAG_integer._decode(_rs.Decode_valresult_start(2), out _ss);
-                return (int)(long)_ss;
+                DAG_integer _count; DAG_integer._decode(_rs.Decode_valresult_start(2), out _count);
+                return (int)(long)_count;
             }
         }
         internal DAG_string this[int _index] {
             // Element proxies address the slot by index plus one, so caller index 0 is wire link
             // 1; link 0 is never used for an element.
-            get { return new DAGproperty_DAG_string(_self, (int)_index + 1); }
-            set { new DAGproperty_DAG_string(_self, (int)_index + 1)._Set(value); }
+            get { return new DAGproperty_DAG_string(_self, _index + 1); }
+            set { new DAGproperty_DAG_string(_self, _index + 1)._Set(value); }
         }
         public static implicit operator DAG_string[] (DAGproperty_1d_DAG_string _rhs) {
             if (_rhs._value != null) return (DAG_string[])_rhs._value;
@@ -363,13 +363,13 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
             DAG_string[] _result;
             // The list is decoded as type code 5, the same code the single string property uses,
             // so the wire type names the element type rather than the list.
-            DAGbuiltinArrays._decode((DAGdeformatter)_rs.Decode_valresult_start(5), out _result);
+            DAGbuiltinArrays._decode(_rs.Decode_valresult_start(5), out _result);
             return _result;
         }
         internal void _Set(DAG_string[] _rhs) {
             if (_value != null) { _value = _rhs; return; }
             DAGrequest _rq = new DAGrequest(_self.Client());
-            DAGbuiltinArrays._encode((DAGformatter)_rq.Formatter().Encode_put_start(this), _rhs);
+            DAGbuiltinArrays._encode(_rq.Formatter().Encode_put_start(this), _rhs);
             _rq.CallSync();
         }
         public static implicit operator DAGproperty_1d_DAG_string(DAG_string[] _rhs) { return new DAGproperty_1d_DAG_string(_rhs); }
@@ -388,15 +388,15 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
                 DAGrequest _rq = new DAGrequest(_self.Client());
                 _rq.Formatter().Encode_count(this);
                 DAGdeformatter_client _rs = _rq.CallSync();
-                DAG_integer _ss; DAG_integer._decode(_rs.Decode_valresult_start(2), out _ss);
-                return (int)(long)_ss;
+                DAG_integer _count; DAG_integer._decode(_rs.Decode_valresult_start(2), out _count);
+                return (int)(long)_count;
             }
         }
         internal RObject this[int _index] {
             // Same index plus one mapping as the string list: element i of the remote list is link
             // i + 1 under this proxy.
-            get { return new RObject(_self, (int)_index + 1); }
-            set { new RObject(_self, (int)_index + 1)._Set(value); }
+            get { return new RObject(_self, _index + 1); }
+            set { new RObject(_self, _index + 1)._Set(value); }
         }
         public static implicit operator RObject[] (DAG_1d_RObject _rhs) {
             if (_rhs._value != null) return (RObject[])_rhs._value;
@@ -406,13 +406,13 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
             // Decoding object elements needs the client so each element can become a proxy bound
             // to the same connection.
             RObject[] _result; DAGvalueArrays._decode(_rhs._self.Client(),
-                (DAGdeformatter)_rs.Decode_valresult_start(1174), out _result);
+                _rs.Decode_valresult_start(1174), out _result);
             return _result;
         }
         internal void _Set(RObject[] _rhs) {
             if (_value != null) { _value = _rhs; return; }
             DAGrequest _rq = new DAGrequest(_self.Client());
-            DAGvalueArrays._encode((DAGformatter)_rq.Formatter().Encode_put_start(this), _rhs);
+            DAGvalueArrays._encode(_rq.Formatter().Encode_put_start(this), _rhs);
             _rq.CallSync();
         }
         public static implicit operator DAG_1d_RObject(RObject[] _rhs) { return new DAG_1d_RObject(_rhs); }
@@ -467,13 +467,13 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
                 DAGrequest _rq = new DAGrequest(_self.Client());
                 _rq.Formatter().Encode_count(this);
                 DAGdeformatter_client _rs = _rq.CallSync();
-                DAG_integer _ss; DAG_integer._decode(_rs.Decode_valresult_start(2), out _ss);
-                return (int)(long)_ss;
+                DAG_integer _count; DAG_integer._decode(_rs.Decode_valresult_start(2), out _count);
+                return (int)(long)_count;
             }
         }
         internal RVolume this[int _index] {
-            get { return new RVolume(_self, (int)_index + 1); }
-            set { new RVolume(_self, (int)_index + 1)._Set(value); }
+            get { return new RVolume(_self, _index + 1); }
+            set { new RVolume(_self, _index + 1)._Set(value); }
         }
         public static implicit operator RVolume[] (DAG_1d_RVolume _rhs) {
             if (_rhs._value != null) return (RVolume[])_rhs._value;
@@ -481,13 +481,13 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
             _rq.Formatter().Encode_get(_rhs);
             DAGdeformatter_client _rs = _rq.CallSync();
             RVolume[] _result; DAGvalueArrays._decode(_rhs._self.Client(),
-                (DAGdeformatter)_rs.Decode_valresult_start(1232), out _result);
+                _rs.Decode_valresult_start(1232), out _result);
             return _result;
         }
         internal void _Set(RVolume[] _rhs) {
             if (_value != null) { _value = _rhs; return; }
             DAGrequest _rq = new DAGrequest(_self.Client());
-            DAGvalueArrays._encode((DAGformatter)_rq.Formatter().Encode_put_start(this), _rhs);
+            DAGvalueArrays._encode(_rq.Formatter().Encode_put_start(this), _rhs);
             // A bound list is replaced as a whole: the full local array is encoded and written in
             // one put.
             _rq.CallSync();
@@ -509,13 +509,13 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
                 DAGrequest _rq = new DAGrequest(_self.Client());
                 _rq.Formatter().Encode_count(this);
                 DAGdeformatter_client _rs = _rq.CallSync();
-                DAG_integer _ss; DAG_integer._decode(_rs.Decode_valresult_start(2), out _ss);
-                return (int)(long)_ss;
+                DAG_integer _count; DAG_integer._decode(_rs.Decode_valresult_start(2), out _count);
+                return (int)(long)_count;
             }
         }
         internal RExecutionUnit this[int _index] {
-            get { return new RExecutionUnit(_self, (int)_index + 1); }
-            set { new RExecutionUnit(_self, (int)_index + 1)._Set(value); }
+            get { return new RExecutionUnit(_self, _index + 1); }
+            set { new RExecutionUnit(_self, _index + 1)._Set(value); }
         }
         public static implicit operator RExecutionUnit[] (DAG_1d_RExecutionUnit _rhs) {
             if (_rhs._value != null) return (RExecutionUnit[])_rhs._value;
@@ -523,13 +523,13 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
             _rq.Formatter().Encode_get(_rhs);
             DAGdeformatter_client _rs = _rq.CallSync();
             RExecutionUnit[] _result; DAGvalueArrays._decode(_rhs._self.Client(),
-                (DAGdeformatter)_rs.Decode_valresult_start(1246), out _result);
+                _rs.Decode_valresult_start(1246), out _result);
             return _result;
         }
         internal void _Set(RExecutionUnit[] _rhs) {
             if (_value != null) { _value = _rhs; return; }
             DAGrequest _rq = new DAGrequest(_self.Client());
-            DAGvalueArrays._encode((DAGformatter)_rq.Formatter().Encode_put_start(this), _rhs);
+            DAGvalueArrays._encode(_rq.Formatter().Encode_put_start(this), _rhs);
             _rq.CallSync();
         }
         public static implicit operator DAG_1d_RExecutionUnit(RExecutionUnit[] _rhs) { return new DAG_1d_RExecutionUnit(_rhs); }
@@ -549,13 +549,13 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
                 DAGrequest _rq = new DAGrequest(_self.Client());
                 _rq.Formatter().Encode_count(this);
                 DAGdeformatter_client _rs = _rq.CallSync();
-                DAG_integer _ss; DAG_integer._decode(_rs.Decode_valresult_start(2), out _ss);
-                return (int)(long)_ss;
+                DAG_integer _count; DAG_integer._decode(_rs.Decode_valresult_start(2), out _count);
+                return (int)(long)_count;
             }
         }
         internal RExecutionHistory this[int _index] {
-            get { return new RExecutionHistory(_self, (int)_index + 1); }
-            set { new RExecutionHistory(_self, (int)_index + 1)._Set(value); }
+            get { return new RExecutionHistory(_self, _index + 1); }
+            set { new RExecutionHistory(_self, _index + 1)._Set(value); }
         }
         public static implicit operator RExecutionHistory[] (DAG_1d_RExecutionHistory _rhs) {
             if (_rhs._value != null) return (RExecutionHistory[])_rhs._value;
@@ -563,13 +563,13 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
             _rq.Formatter().Encode_get(_rhs);
             DAGdeformatter_client _rs = _rq.CallSync();
             RExecutionHistory[] _result; DAGvalueArrays._decode(_rhs._self.Client(),
-                (DAGdeformatter)_rs.Decode_valresult_start(1264), out _result);
+                _rs.Decode_valresult_start(1264), out _result);
             return _result;
         }
         internal void _Set(RExecutionHistory[] _rhs) {
             if (_value != null) { _value = _rhs; return; }
             DAGrequest _rq = new DAGrequest(_self.Client());
-            DAGvalueArrays._encode((DAGformatter)_rq.Formatter().Encode_put_start(this), _rhs);
+            DAGvalueArrays._encode(_rq.Formatter().Encode_put_start(this), _rhs);
             _rq.CallSync();
         }
         public static implicit operator DAG_1d_RExecutionHistory(RExecutionHistory[] _rhs) { return new DAG_1d_RExecutionHistory(_rhs); }
@@ -589,13 +589,13 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
                 DAGrequest _rq = new DAGrequest(_self.Client());
                 _rq.Formatter().Encode_count(this);
                 DAGdeformatter_client _rs = _rq.CallSync();
-                DAG_integer _ss; DAG_integer._decode(_rs.Decode_valresult_start(2), out _ss);
-                return (int)(long)_ss;
+                DAG_integer _count; DAG_integer._decode(_rs.Decode_valresult_start(2), out _count);
+                return (int)(long)_count;
             }
         }
         internal RTreeObject this[int _index] {
-            get { return new RTreeObject(_self, (int)_index + 1); }
-            set { new RTreeObject(_self, (int)_index + 1)._Set(value); }
+            get { return new RTreeObject(_self, _index + 1); }
+            set { new RTreeObject(_self, _index + 1)._Set(value); }
         }
         public static implicit operator RTreeObject[] (DAG_1d_RTreeObject _rhs) {
             if (_rhs._value != null) return (RTreeObject[])_rhs._value;
@@ -603,13 +603,13 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
             _rq.Formatter().Encode_get(_rhs);
             DAGdeformatter_client _rs = _rq.CallSync();
             RTreeObject[] _result; DAGvalueArrays._decode(_rhs._self.Client(),
-                (DAGdeformatter)_rs.Decode_valresult_start(1279), out _result);
+                _rs.Decode_valresult_start(1279), out _result);
             return _result;
         }
         internal void _Set(RTreeObject[] _rhs) {
             if (_value != null) { _value = _rhs; return; }
             DAGrequest _rq = new DAGrequest(_self.Client());
-            DAGvalueArrays._encode((DAGformatter)_rq.Formatter().Encode_put_start(this), _rhs);
+            DAGvalueArrays._encode(_rq.Formatter().Encode_put_start(this), _rhs);
             _rq.CallSync();
         }
         public static implicit operator DAG_1d_RTreeObject(RTreeObject[] _rhs) { return new DAG_1d_RTreeObject(_rhs); }
@@ -629,13 +629,13 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
                 DAGrequest _rq = new DAGrequest(_self.Client());
                 _rq.Formatter().Encode_count(this);
                 DAGdeformatter_client _rs = _rq.CallSync();
-                DAG_integer _ss; DAG_integer._decode(_rs.Decode_valresult_start(2), out _ss);
-                return (int)(long)_ss;
+                DAG_integer _count; DAG_integer._decode(_rs.Decode_valresult_start(2), out _count);
+                return (int)(long)_count;
             }
         }
         internal RTreeNode this[int _index] {
-            get { return new RTreeNode(_self, (int)_index + 1); }
-            set { new RTreeNode(_self, (int)_index + 1)._Set(value); }
+            get { return new RTreeNode(_self, _index + 1); }
+            set { new RTreeNode(_self, _index + 1)._Set(value); }
         }
         public static implicit operator RTreeNode[] (DAG_1d_RTreeNode _rhs) {
             if (_rhs._value != null) return (RTreeNode[])_rhs._value;
@@ -643,13 +643,13 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
             _rq.Formatter().Encode_get(_rhs);
             DAGdeformatter_client _rs = _rq.CallSync();
             RTreeNode[] _result; DAGvalueArrays._decode(_rhs._self.Client(),
-                (DAGdeformatter)_rs.Decode_valresult_start(1317), out _result);
+                _rs.Decode_valresult_start(1317), out _result);
             return _result;
         }
         internal void _Set(RTreeNode[] _rhs) {
             if (_value != null) { _value = _rhs; return; }
             DAGrequest _rq = new DAGrequest(_self.Client());
-            DAGvalueArrays._encode((DAGformatter)_rq.Formatter().Encode_put_start(this), _rhs);
+            DAGvalueArrays._encode(_rq.Formatter().Encode_put_start(this), _rhs);
             _rq.CallSync();
         }
         public static implicit operator DAG_1d_RTreeNode(RTreeNode[] _rhs) { return new DAG_1d_RTreeNode(_rhs); }

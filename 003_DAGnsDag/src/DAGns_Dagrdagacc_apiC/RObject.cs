@@ -43,8 +43,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       _formatter.Encode_method_start(this, 1178, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
       // The as-cast gives null if the resolved reference is not an RObject.
-      RObject __result_id = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RObject;
-      return __result_id;
+      RObject __result = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RObject;
+      return __result;
     }
 
     public RObject[] GetChildren() {
@@ -52,9 +52,9 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1180, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RObject[] __result_id;
-      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1174), out __result_id);
-      return __result_id;
+      RObject[] __result;
+      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1174), out __result);
+      return __result;
     }
   }
 }

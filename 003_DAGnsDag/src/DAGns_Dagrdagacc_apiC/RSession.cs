@@ -266,8 +266,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGdeformatter_client _deformatter = _request.CallSync();
       // Decode_valresult_start takes the expected result type id; 2 is used for integer results
       // throughout this file.
-      long __result_id = _deformatter.Decode_valresult_start(2).Decode_integer();
-      return __result_id;
+      long __result = _deformatter.Decode_valresult_start(2).Decode_integer();
+      return __result;
     }
 
     public DAG_string Owner() {
@@ -277,8 +277,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGdeformatter_client _deformatter = _request.CallSync();
       // Type id 5 is used for every string result, and also for the element type of the string
       // array from GetClients.
-      DAG_string __result_id = _deformatter.Decode_valresult_start(5).Decode_string();
-      return __result_id;
+      DAG_string __result = _deformatter.Decode_valresult_start(5).Decode_string();
+      return __result;
     }
 
     public DAG_string GetCmdLine() {
@@ -286,8 +286,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1021, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      DAG_string __result_id = _deformatter.Decode_valresult_start(5).Decode_string();
-      return __result_id;
+      DAG_string __result = _deformatter.Decode_valresult_start(5).Decode_string();
+      return __result;
     }
 
     public void End() {
@@ -339,8 +339,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGdeformatter_client _deformatter = _request.CallSync();
       // Object results come back as references and are resolved to a proxy. The as-cast gives null
       // if the resolved proxy is of another type.
-      RVolume __result_id = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RVolume;
-      return __result_id;
+      RVolume __result = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RVolume;
+      return __result;
     }
 
     public RObject[] Changes() {
@@ -348,11 +348,11 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1051, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RObject[] __result_id;
+      RObject[] __result;
       // Array results are decoded against element type ids; 1174 is the type id that RObject's own
       // constructor passes.
-      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1174), out __result_id);
-      return __result_id;
+      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1174), out __result);
+      return __result;
     }
 
     public DAG_string GetMyDocuments() {
@@ -360,8 +360,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1053, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      DAG_string __result_id = _deformatter.Decode_valresult_start(5).Decode_string();
-      return __result_id;
+      DAG_string __result = _deformatter.Decode_valresult_start(5).Decode_string();
+      return __result;
     }
 
     public void SetMyDocuments(DAG_string folderPath) {
@@ -377,9 +377,9 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1060, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RVolume[] __result_id;
-      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1232), out __result_id);
-      return __result_id;
+      RVolume[] __result;
+      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1232), out __result);
+      return __result;
     }
 
     public RVolume[] GetBackupDestinations() {
@@ -387,9 +387,9 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1062, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RVolume[] __result_id;
-      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1232), out __result_id);
-      return __result_id;
+      RVolume[] __result;
+      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1232), out __result);
+      return __result;
     }
 
     public RVolume[] GetDupeSources() {
@@ -397,9 +397,9 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1067, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RVolume[] __result_id;
-      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1232), out __result_id);
-      return __result_id;
+      RVolume[] __result;
+      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1232), out __result);
+      return __result;
     }
 
     public RVolume[] GetDupeDestinations() {
@@ -407,9 +407,9 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1069, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RVolume[] __result_id;
-      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1232), out __result_id);
-      return __result_id;
+      RVolume[] __result;
+      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1232), out __result);
+      return __result;
     }
 
     public bool DefineBackup(DAG_1d_RVolume sources, DAG_1d_RVolume destinations, DAG_string[] selectors, DAG_string[] scheduleDays, DateTime scheduleTime) {
@@ -438,8 +438,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       // Blocks until the engine replies. Only here does the caller learn whether the definition
       // was accepted.
       DAGdeformatter_client _deformatter = _request.CallSync();
-      bool __result_id = _deformatter.Decode_valresult_start(1).Decode_boolean();
-      return __result_id;
+      bool __result = _deformatter.Decode_valresult_start(1).Decode_boolean();
+      return __result;
     }
 
     public void DefineDupe(DAG_1d_RVolume sources, DAG_1d_RVolume destinations, bool copyToNewFolder, DAG_string[] selectors, DAG_string[] scheduleDays, DateTime scheduleTime) {
@@ -472,8 +472,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1091, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RExecutionUnit __result_id = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RExecutionUnit;
-      return __result_id;
+      RExecutionUnit __result = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RExecutionUnit;
+      return __result;
     }
 
     public RExecutionUnit[] GetExecutionUnitArray() {
@@ -481,9 +481,9 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1093, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RExecutionUnit[] __result_id;
-      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1246), out __result_id);
-      return __result_id;
+      RExecutionUnit[] __result;
+      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1246), out __result);
+      return __result;
     }
 
     public void Run(DAG_string destination) {
@@ -499,8 +499,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1099, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      DAG_string __result_id = _deformatter.Decode_valresult_start(5).Decode_string();
-      return __result_id;
+      DAG_string __result = _deformatter.Decode_valresult_start(5).Decode_string();
+      return __result;
     }
 
     public RTreeObject GetLiveTree() {
@@ -508,8 +508,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1101, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RTreeObject __result_id = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RTreeObject;
-      return __result_id;
+      RTreeObject __result = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RTreeObject;
+      return __result;
     }
 
     public RRestorePoint[] GetRestorePoints(DAG_string client) {
@@ -518,9 +518,9 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       _formatter.Encode_method_start(this, 1104, 1);
       DAG_string._encode(_formatter.Encode_valarg_start(0), client);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RRestorePoint[] __result_id;
-      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1354), out __result_id);
-      return __result_id;
+      RRestorePoint[] __result;
+      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1354), out __result);
+      return __result;
     }
 
     public RRestorePoint GetSingleRestorePoint(long hash, long snapID) {
@@ -530,8 +530,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAG_integer._encode(_formatter.Encode_valarg_start(0), hash);
       DAG_integer._encode(_formatter.Encode_valarg_start(1), snapID);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RRestorePoint __result_id = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RRestorePoint;
-      return __result_id;
+      RRestorePoint __result = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RRestorePoint;
+      return __result;
     }
 
     public void DeleteRestorePoints(DAG_1d_RRestorePoint rpts) {
@@ -570,8 +570,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGdeformatter_client _deformatter = _request.CallSync();
       // The engine's reply is cast to RRestoreResults through its ulong. A value the enum does not
       // define still comes through as a bare number.
-      RRestoreResults __result_id = (RRestoreResults)(int)(ulong)_deformatter.Decode_valresult_start(1006).Decode_enumeration();
-      return __result_id;
+      RRestoreResults __result = (RRestoreResults)(int)(ulong)_deformatter.Decode_valresult_start(1006).Decode_enumeration();
+      return __result;
     }
 
     public RExecutionHistory[] GetBackupHistory(long numDays) {
@@ -580,9 +580,9 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       _formatter.Encode_method_start(this, 1125, 1);
       DAG_integer._encode(_formatter.Encode_valarg_start(0), numDays);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RExecutionHistory[] __result_id;
-      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1264), out __result_id);
-      return __result_id;
+      RExecutionHistory[] __result;
+      DAGvalueArrays._decode(_self.Client(), _deformatter.Decode_valresult_start(1264), out __result);
+      return __result;
     }
 
     public RExecutionHistory GetLastRestore() {
@@ -590,8 +590,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1129, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RExecutionHistory __result_id = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RExecutionHistory;
-      return __result_id;
+      RExecutionHistory __result = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RExecutionHistory;
+      return __result;
     }
 
     public bool GroomLowWater(bool reset) {
@@ -600,8 +600,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       _formatter.Encode_method_start(this, 1131, 1);
       DAG_boolean._encode(_formatter.Encode_valarg_start(0), reset);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      bool __result_id = _deformatter.Decode_valresult_start(1).Decode_boolean();
-      return __result_id;
+      bool __result = _deformatter.Decode_valresult_start(1).Decode_boolean();
+      return __result;
     }
 
     public bool Register(DAG_string regText) {
@@ -610,8 +610,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       _formatter.Encode_method_start(this, 1136, 1);
       DAG_string._encode(_formatter.Encode_valarg_start(0), regText);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      bool __result_id = _deformatter.Decode_valresult_start(1).Decode_boolean();
-      return __result_id;
+      bool __result = _deformatter.Decode_valresult_start(1).Decode_boolean();
+      return __result;
     }
 
     public RClientInfo CheckStatus(DAG_string ipAddress) {
@@ -620,8 +620,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       _formatter.Encode_method_start(this, 1141, 1);
       DAG_string._encode(_formatter.Encode_valarg_start(0), ipAddress);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RClientInfo __result_id = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RClientInfo;
-      return __result_id;
+      RClientInfo __result = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RClientInfo;
+      return __result;
     }
 
     public DAG_string GetClientBootPath(DAG_string client) {
@@ -630,8 +630,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       _formatter.Encode_method_start(this, 1144, 1);
       DAG_string._encode(_formatter.Encode_valarg_start(0), client);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      DAG_string __result_id = _deformatter.Decode_valresult_start(5).Decode_string();
-      return __result_id;
+      DAG_string __result = _deformatter.Decode_valresult_start(5).Decode_string();
+      return __result;
     }
 
     public DAG_string[] GetClients() {
@@ -639,9 +639,9 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAGformatter_client _formatter = _request.Formatter();
       _formatter.Encode_method_start(this, 1147, 0);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      DAG_string[] __result_id;
-      DAGbuiltinArrays._decode(_deformatter.Decode_valresult_start(5), out __result_id);
-      return __result_id;
+      DAG_string[] __result;
+      DAGbuiltinArrays._decode(_deformatter.Decode_valresult_start(5), out __result);
+      return __result;
     }
 
     public long GetProgOptVal(DAG_string sig) {
@@ -650,8 +650,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       _formatter.Encode_method_start(this, 1149, 1);
       DAG_string._encode(_formatter.Encode_valarg_start(0), sig);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      long __result_id = _deformatter.Decode_valresult_start(2).Decode_integer();
-      return __result_id;
+      long __result = _deformatter.Decode_valresult_start(2).Decode_integer();
+      return __result;
     }
 
     public DAG_string GetProgOptTxt(DAG_string sig) {
@@ -660,8 +660,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       _formatter.Encode_method_start(this, 1152, 1);
       DAG_string._encode(_formatter.Encode_valarg_start(0), sig);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      DAG_string __result_id = _deformatter.Decode_valresult_start(5).Decode_string();
-      return __result_id;
+      DAG_string __result = _deformatter.Decode_valresult_start(5).Decode_string();
+      return __result;
     }
 
     /// <summary>
@@ -675,8 +675,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAG_string._encode(_formatter.Encode_valarg_start(0), clientName);
       DAG_string._encode(_formatter.Encode_valarg_start(1), password);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      DAG_string __result_id = _deformatter.Decode_valresult_start(5).Decode_string();
-      return __result_id;
+      DAG_string __result = _deformatter.Decode_valresult_start(5).Decode_string();
+      return __result;
     }
 
     public bool VerifySessToken(DAG_string clientName, DAG_string token) {
@@ -686,8 +686,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAG_string._encode(_formatter.Encode_valarg_start(0), clientName);
       DAG_string._encode(_formatter.Encode_valarg_start(1), token);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      bool __result_id = _deformatter.Decode_valresult_start(1).Decode_boolean();
-      return __result_id;
+      bool __result = _deformatter.Decode_valresult_start(1).Decode_boolean();
+      return __result;
     }
 
     /// <summary>
@@ -702,8 +702,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       DAG_string._encode(_formatter.Encode_valarg_start(1), token);
       DAG_string._encode(_formatter.Encode_valarg_start(2), newPassword);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      bool __result_id = _deformatter.Decode_valresult_start(1).Decode_boolean();
-      return __result_id;
+      bool __result = _deformatter.Decode_valresult_start(1).Decode_boolean();
+      return __result;
     }
 
     public bool CheckAdminPassword(DAG_string password) {
@@ -712,8 +712,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       _formatter.Encode_method_start(this, 1168, 1);
       DAG_string._encode(_formatter.Encode_valarg_start(0), password);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      bool __result_id = _deformatter.Decode_valresult_start(1).Decode_boolean();
-      return __result_id;
+      bool __result = _deformatter.Decode_valresult_start(1).Decode_boolean();
+      return __result;
     }
 
     public RExecutionHistory GetExecutionHistory(long execHistId) {
@@ -722,8 +722,8 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
       _formatter.Encode_method_start(this, 1171, 1);
       DAG_integer._encode(_formatter.Encode_valarg_start(0), execHistId);
       DAGdeformatter_client _deformatter = _request.CallSync();
-      RExecutionHistory __result_id = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RExecutionHistory;
-      return __result_id;
+      RExecutionHistory __result = _request.ResolveObjectRef(_deformatter.Decode_refresult()) as RExecutionHistory;
+      return __result;
     }
   }
 }

@@ -30,7 +30,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
 		/// <summary>
 		/// The two-argument form fixes the type id at 1345.
 		/// </summary>
-		public RTreeFile(DAGfieldref _parRef, int _link) : this(_parRef, _link, (int)1345) {}
+		public RTreeFile(DAGfieldref _parRef, int _link) : this(_parRef, _link, 1345) {}
 		public void _Set(RTreeFile _rhs)
 		{
 			DAGrequest _req = new DAGrequest(_self.Client());

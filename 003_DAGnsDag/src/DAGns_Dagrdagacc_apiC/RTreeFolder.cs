@@ -24,7 +24,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
 		/// <summary>
 		/// Type id 1339 is also used by CreateRTreeFolderArray, so the two must stay equal.
 		/// </summary>
-		public RTreeFolder(DAGfieldref _parRef, int _link) : this(_parRef, _link, (int)1339) {}
+		public RTreeFolder(DAGfieldref _parRef, int _link) : this(_parRef, _link, 1339) {}
 		public void _Set(RTreeFolder _rhs)
 		{
 			DAGrequest _req = new DAGrequest(_self.Client());

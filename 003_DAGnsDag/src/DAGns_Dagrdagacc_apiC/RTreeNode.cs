@@ -34,7 +34,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
 		/// <summary>
 		/// Type id 1317 is shared with the array decodes in Find and GetChildNodes.
 		/// </summary>
-		public RTreeNode(DAGfieldref _parRef, int _link) : this(_parRef, _link, (int)1317) {}
+		public RTreeNode(DAGfieldref _parRef, int _link) : this(_parRef, _link, 1317) {}
 		/// <summary>
 		/// Assigns the remote state of _rhs to this node through one request.
 		/// </summary>

@@ -11,7 +11,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
 		/// <summary>
 		/// Type id 1279 is also used by CreateTreeObjectArray to decode arrays of this type.
 		/// </summary>
-		public RTreeObject(DAGfieldref _parRef, int _link) : this(_parRef, _link, (int)1279) {}
+		public RTreeObject(DAGfieldref _parRef, int _link) : this(_parRef, _link, 1279) {}
 		public void _Set(RTreeObject _rhs)
 		{
 			DAGrequest _req = new DAGrequest(_self.Client());

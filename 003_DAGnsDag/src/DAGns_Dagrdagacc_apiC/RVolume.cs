@@ -45,7 +45,7 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC
 		/// Type id 1232 is also the id that RTreeObject.GetSelectedVolumes decodes its result array
 		/// with, so the two must stay equal.
 		/// </summary>
-		public RVolume(DAGfieldref _parRef, int _link) : this(_parRef, _link, (int)1232) {}
+		public RVolume(DAGfieldref _parRef, int _link) : this(_parRef, _link, 1232) {}
 		/// <summary>
 		/// Copies the remote state of _rhs into this volume through one assign request with no
 		/// result.
