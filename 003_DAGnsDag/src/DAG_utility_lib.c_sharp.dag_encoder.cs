@@ -13,7 +13,7 @@ public abstract class DAGencoder {
 	/// magnitude.
 	/// </summary>
 	static private void encode_integer(DAGformatter formatter, long val) {
-		int		format = 0;
+		int		count = 0;
 		long	val64 = val;
 
 		if(val64 < 0L)
@@ -23,11 +23,11 @@ public abstract class DAGencoder {
 		while(val64 != 0) {
 			formatter.WriteInt8((byte)(val64 & 0xff));
 			val64 = (long)((ulong)val64 >> 8);
-			format++;
+			count++;
 		}
 		if(val < 0)
-			format = -format;
-		formatter.UpdateCount(countSendOffset, format);
+			count = -count;
+		formatter.UpdateCount(countSendOffset, count);
 	}
 
 	private	static void encode_float(DAGformatter formatter, long val) {

@@ -13,7 +13,7 @@ namespace DAGns_Dag {
       private int    m_port;       // the port number
       
       // Create a DAGaddress out of an IP address and port number exactly as presented.
-      // Notice: this version assumes the port number is a valit unsigned 16-bit value.
+      // Notice: this version assumes the port number is a valid unsigned 16-bit value.
       //     INPUT: 'addr'--the ASCII bytes of the IP address (e.g., "127.0.0.1")
       //            'port'--the port number
       //    OUTPUT: None.

@@ -29,7 +29,7 @@ abstract class DAGclient {
 	    DAGtypeDeformatter	deformatter = new DAGtypeDeformatter();
 		int	reqid;
 		bool	is_frozen;
-		bool	tref;	
+		bool	typesSent;	
 
 		reqid = nextTid();
 		
@@ -50,12 +50,12 @@ abstract class DAGclient {
 
 		m_channel.SetReadTimeout(savedTimeout);
 
-		deformatter.ReadInit(out is_frozen, out tref);
+		deformatter.ReadInit(out is_frozen, out typesSent);
 
 		// The translator is created even when no type table was sent; ImportTypes runs only when
 		// the server says it sent types.
 		m_translator = newTypeTranslator();
-		if(tref) {
+		if(typesSent) {
 			deformatter.ReadTypes(m_base);
 			m_translator.ImportTypes(m_base);
 		}
@@ -87,10 +87,10 @@ abstract class DAGclient {
 	    return CreateProxy(otid.oID, otid.tID);
     }
 	public int Connect(DAGaddress addr) {
-		DAGrequestor	tw = new WinRequestor(this);
-		tw.Connect(addr);
+		DAGrequestor	requestor = new WinRequestor(this);
+		requestor.Connect(addr);
 
-		return Connect(tw);
+		return Connect(requestor);
 	}
 	int Connect(DAGrequestor chan) {
 		Disconnect();
@@ -102,8 +102,8 @@ abstract class DAGclient {
 
 			// The version fields are in/out. After the call they hold the server's values, and
 			// m_servercurversion is overwritten.
-			DAGeCoderConstants	re = m_channel.Handshake(ref m_scopeid, ref firstversion, ref m_servercurversion, ref nametablecount);
-			if(re == DAGeCoderConstants.DAGkCoderInitOpRespondAccept) {
+			DAGeCoderConstants	reply = m_channel.Handshake(ref m_scopeid, ref firstversion, ref m_servercurversion, ref nametablecount);
+			if(reply == DAGeCoderConstants.DAGkCoderInitOpRespondAccept) {
 				// The two version ranges must overlap. With mine (1101,1102), a peer (1102,1103)
 				// passes; a peer whose first version is 1103 faults.
 				if(firstversion > m_currentversion || m_servercurversion < m_firstversion) {
@@ -123,7 +123,7 @@ abstract class DAGclient {
 				// match.
 				typeinit((m_servercurversion == m_currentversion && nametablecount == m_nameTableCount));
 			}
-			else if(re == DAGeCoderConstants.DAGkCoderInitOpRespondReject) {
+			else if(reply == DAGeCoderConstants.DAGkCoderInitOpRespondReject) {
 				DAGlib.DAGFaultf("Incompatible DAG version");
 			}
 			else {

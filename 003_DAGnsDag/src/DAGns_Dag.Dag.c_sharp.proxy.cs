@@ -72,9 +72,9 @@ using System.Collections;
 		public int	ChainCount() {
 			return m_chaincount;
 		}
-		public int	ChainLink(int ndex) {
-			if(ndex >= 0 && ndex < m_chaincount) {
-				return m_chain[ndex];
+		public int	ChainLink(int index) {
+			if(index >= 0 && index < m_chaincount) {
+				return m_chain[index];
 			}
 			// Out-of-range indexes read as 0 instead of throwing.
 			return 0;

@@ -56,7 +56,7 @@ class DAGformatter : DAGstream {
 	/// count 0 with no bytes.
 	/// </summary>
 	public void Encode_integer(DAG_integer val) {
-		int			format = 0;
+		int			count = 0;
 		long		val64 = (long)val;
 
 		if(val64 < 0L)
@@ -66,11 +66,11 @@ class DAGformatter : DAGstream {
 		while(val64 != 0) {
 			WriteInt8((byte)(val64 & 0xff));
 			val64 = (long)((ulong)val64 >> 8);
-			format++;
+			count++;
 		}
 		if((long)val < 0)
-			format = -format;
-		UpdateCount(countSendOffset, format);
+			count = -count;
+		UpdateCount(countSendOffset, count);
 	}
 	public void Encode_float(DAG_float val) {
 		WriteInt64(BitConverter.DoubleToInt64Bits((double)val));

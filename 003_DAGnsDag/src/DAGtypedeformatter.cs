@@ -582,9 +582,9 @@ namespace DAGns_Dag
 				if (typekind == DAGkWkt.DAGkWireWkt_namespace)
 				{
 					zero = ReadInt32();                              // Dimensionality (0 - should be anyway)
-					int typeID = ReadInt32();
+					int nte = ReadInt32();
 					int kidcount = ReadInt32();
-					DAGdyn_namespace ns = new DAGdyn_namespace(tybase,typeID,kidcount);
+					DAGdyn_namespace ns = new DAGdyn_namespace(tybase,nte,kidcount);
 					tybase.addns(ns);
 					for (int j = 0; j < kidcount; j += 1)	// Loop through the child type definitions
 					{

@@ -27,10 +27,10 @@ class WinRequestor : DAGrequestor {
 		DAGformatter	hs = new DAGformatter();
 		hs.WriteHandshake(scopeid, DAGeCoderConstants.DAGkCoderInitOpRequestConnect, firstversion, currentversion, nameTableCount);
 		send(hs);
-		DAGdeformatter	re = new DAGdeformatter();
-		re.Write(readFully(64), 0, 64);
-		re.Rewind();
-		return re.ReadHandshake(out scopeid, out firstversion, out currentversion, out nameTableCount);
+		DAGdeformatter	reply = new DAGdeformatter();
+		reply.Write(readFully(64), 0, 64);
+		reply.Rewind();
+		return reply.ReadHandshake(out scopeid, out firstversion, out currentversion, out nameTableCount);
 	}
 	public override int SetReadTimeout(int milliseconds) {
 		int	previous = m_tcp.ReceiveTimeout;
