@@ -20,17 +20,4 @@ namespace DAGns_Dag.DAGns_Dagrdagacc_apiC {
         kNetUsesCertificate= 0x00004000,
         kNetNotLoggedIn    = 0x00008000
     }
-    
-    /// <summary>
-    /// Only the first member is explicit; the rest follow on as 2 to 6.
-    /// </summary>
-    public enum RRestoreResults : int {
-        kRestoreSuccess = 1,
-        kRestoreDestinationUnavailable,
-        kRestoreNoCompare,
-        kRestoreNoExecutionUnit,
-        kRestoreNoScript,
-	kRestoreNoArc
-    }
-    
 }
