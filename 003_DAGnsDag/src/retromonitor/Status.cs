@@ -116,7 +116,7 @@ namespace retromonitor {
    public class WebCommunicator {
       
       /// <summary>
-      /// Every method except Exit forwards to the owning form.
+      /// Every method except Exit and DebugCase forwards to the owning form.
       /// </summary>
       private main m_owner;
       internal WebCommunicator(main owner) {

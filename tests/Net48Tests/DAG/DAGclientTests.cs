@@ -21,7 +21,7 @@ namespace Net48Tests.DAG
             return client.Types.RetrospectDirectEngineDAG.MetaRMetaSession.Create().GetSession(7);
         }
 
-        // Job 1: equal versions (no type table), another current version (table imported), no overlap.
+        // Equal versions (no type table), another current version (table imported), no overlap.
         [Fact]
         public void Connect_EqualVersions_NoTypeTable()
         {
@@ -68,7 +68,7 @@ namespace Net48Tests.DAG
             }
         }
 
-        // Job 2: the remote calls, against the stand-in's sample data.
+        // The remote calls, against the stand-in's sample data.
         [Fact]
         public void RemoteCalls_ReachTheEngineAndBack()
         {
@@ -113,7 +113,7 @@ namespace Net48Tests.DAG
             }
         }
 
-        // Job 3: an engine exception reaches the caller with its text.
+        // An engine exception reaches the caller with its text.
         [Fact]
         public void CheckStatus_UnknownAddress_ThrowsDAGexception()
         {

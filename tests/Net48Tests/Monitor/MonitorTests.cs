@@ -72,7 +72,7 @@ namespace Net48Tests.Monitor
             return Process.Start(new ProcessStartInfo("xdotool", commands) { UseShellExecute = false });
         }
 
-        // Job 4 and Exit: the entry point opens the borderless window with its page and size from the
+        // The entry point opens the borderless window with its page and size from the
         // resources; Exit ends the application.
         [Fact]
         public void EntryPointOpensTheWindowAndExitEndsIt()
@@ -88,7 +88,7 @@ namespace Net48Tests.Monitor
             }
         }
 
-        // Job 5: connected and running; the two running executions as alternating rows; the hint.
+        // Connected and running; the two running executions as alternating rows; the hint.
         [Fact]
         public void ConnectedWindowListsTheRunningExecutions()
         {
@@ -106,7 +106,7 @@ namespace Net48Tests.Monitor
             }
         }
 
-        // Job 6: the status script of one execution, and no status out of range.
+        // The status script of one execution, and no status out of range.
         [Fact]
         public void ExecPropertiesGiveTheStatusOfOneExecution()
         {
@@ -127,7 +127,7 @@ namespace Net48Tests.Monitor
             }
         }
 
-        // Job 7: a stopped execution is gone from the next status; a bad index is refused.
+        // A stopped execution is gone from the next status; a bad index is refused.
         [Fact]
         public void StopExecutionEndsThatExecution()
         {
@@ -143,7 +143,7 @@ namespace Net48Tests.Monitor
             }
         }
 
-        // Job 8: ToggleStopAll pauses and resumes every execution; the stop-engine call ends the engine,
+        // ToggleStopAll pauses and resumes every execution; the stop-engine call ends the engine,
         // and the window goes from stopping to not running.
         [Fact]
         public void ToggleStopAllAndStopEngine()
@@ -170,7 +170,7 @@ namespace Net48Tests.Monitor
             }
         }
 
-        // Job 9: the launch-engine call starts the program the setting names; launching, then running.
+        // The launch-engine call starts the program the setting names; launching, then running.
         [Fact]
         public void LaunchStartsTheEngineProgram()
         {
@@ -188,7 +188,7 @@ namespace Net48Tests.Monitor
             }
         }
 
-        // Job 10: why the window is not connected.
+        // Why the window is not connected.
         [Fact]
         public void ConnectFailureTellsWhy()
         {
@@ -205,7 +205,7 @@ namespace Net48Tests.Monitor
             }
         }
 
-        // Job 11: the borderless window follows the mouse while the left button is held.
+        // The borderless window follows the mouse while the left button is held.
         [Fact]
         public void MoveWindowFollowsTheMouse()
         {
